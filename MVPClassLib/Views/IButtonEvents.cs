@@ -1,0 +1,11 @@
+namespace MVPClassLib.Views
+{
+    public interface IButtonEvents
+    {
+        bool AddButtonClicked();
+        bool EditButtonClicked();
+        bool DeleteButtonClicked();
+        bool SaveButtonClicked();
+        bool CancelButtonClicked();
+    }
+}
