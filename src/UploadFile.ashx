@@ -10,8 +10,8 @@ public class UploadFile : IHttpHandler
         HttpPostedFile file = context.Request.Files["upload"];
         string folder = context.Request.QueryString["ImagePath"];
         string fileName = Path.GetFileName(file.FileName);
-        Directory.CreateDirectory(context.Server.MapPath(folder));
-        file.SaveAs(Path.Combine(context.Server.MapPath(folder), fileName));
+        string directory = Directory.CreateDirectory(context.Server.MapPath(folder)).FullName;
+        file.SaveAs(Path.Combine(directory, fileName));
         fileName = HttpUtility.JavaScriptStringEncode(fileName);
         context.Response.ContentType = "application/json";
         context.Response.Write("{\"uploaded\":1,\"fileName\":\"" + fileName + "\",\"url\":\"" + folder + "/" + fileName + "\"}");
