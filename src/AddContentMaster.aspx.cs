@@ -184,6 +184,7 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
 
     private void FillCategoryMaster(string pgid)
     {
+        Ddlproduct.Items.Clear();
         if (pgid != "0")
         {
             DataTable dtCatMaster = new DataTable();

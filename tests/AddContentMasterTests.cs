@@ -19,9 +19,9 @@ public class AddContentMasterTests
         return await (await Client.PostAsync(url, new FormUrlEncodedContent(form))).Content.ReadAsStringAsync();
     }
 
-    static async Task<string> ChoosePage(string page)
+    static async Task<string> ChoosePage(string page, string html = null)
     {
-        return await Post(NewEntry, await Client.GetStringAsync(NewEntry), "__EVENTTARGET", Field + "ddlPage", Field + "ddlPage", page);
+        return await Post(NewEntry, html ?? await Client.GetStringAsync(NewEntry), "__EVENTTARGET", Field + "ddlPage", Field + "ddlPage", page);
     }
 
     static async Task<string[]> EntryLinks()
@@ -45,8 +45,8 @@ public class AddContentMasterTests
     public async Task PageListsItsCategoriesOrDisablesTheListAndSavesWithoutOne()
     {
         Assert.Matches("<option value=\"0\">-Select-</option>\\s*<option value=\"1\">Chairs</option>\\s*<option value=\"2\">Tables", await ChoosePage("2"));
-        string about = await ChoosePage("3");
-        Assert.Matches("Ddlproduct\"[^>]*disabled", about);
+        string about = await ChoosePage("3", await ChoosePage("2"));
+        Assert.Matches("Ddlproduct\"[^>]*disabled[^>]*>\\s*</select>", about);
         Assert.Contains("<td>About us</td><td>&nbsp;</td>", await Post(NewEntry, about, Field + "ddlPage", "3", Field + "ckdesc", "Team", "ctl00$btnSave", "Save"));
     }
 
