@@ -58,23 +58,16 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
     }
     public bool AddButtonClicked()
     {
-        bool bFlag = false;
         // Assumes both lists contain a "0" value; selecting a value that is absent throws.
         ddlPage.SelectedValue = "0";
         Ddlproduct.SelectedValue = "0";
         ckdesc.Text = "";
-        bFlag = true;
-        return bFlag;
+        return true;
     }
     public bool EditButtonClicked()
     {
-        bool bFlag = false;
-
-
         EnableDisableControl(true);
-        bFlag = true;
-        return bFlag;
-
+        return true;
     }
 
     public bool DeleteButtonClicked()
@@ -83,14 +76,11 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
     }
     public bool SaveButtonClicked()
     {
-        bool bFlag = false;
-
         CMP.Save();
         EnableDisableControl(false);
-        bFlag = true;
         // Redirect ends the request, so the return below is not reached in the normal flow.
         Response.Redirect("AdminContentMaster.aspx");
-        return bFlag;
+        return true;
     }
     public bool CancelButtonClicked()
     {
