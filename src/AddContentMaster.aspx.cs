@@ -41,9 +41,7 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
             }
             SetEditorPath();
         }
-        Label lbl;
-        lbl = Master.FindControl("lblPageHEading").FindControl("lblPageHEading") as Label;
-        lbl.Text = "Add Content";
+        ((Label)Master.FindControl("lblPageHEading").FindControl("lblPageHEading")).Text = "Add Content";
 
         // This presenter is rebuilt on every request, including the first, so it replaces the one
         // built just above; only this instance is used by Save.
@@ -156,9 +154,7 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
     }
     public void FillPageMaster()
     {
-        DataTable dt=new DataTable();
-        dt = objACF.FillDropPageMaster();
-        ddlPage.DataSource = dt;
+        ddlPage.DataSource = objACF.FillDropPageMaster();
         ddlPage.DataTextField = "Page";
         ddlPage.DataValueField = "WebsitePageMasterID";
         ddlPage.DataBind();
@@ -167,8 +163,7 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
     public void FillProductMaster()
     {
 
-        DataTable dtCatMaster = new DataTable();
-        dtCatMaster = objACF.GetCategoryMaster(Util.String2Int(ddlPage.SelectedItem.Value)).Tables[0];
+        DataTable dtCatMaster = objACF.GetCategoryMaster(Util.String2Int(ddlPage.SelectedItem.Value)).Tables[0];
 
     }
 
@@ -177,8 +172,7 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
         Ddlproduct.Items.Clear();
         if (pgid != "0")
         {
-            DataTable dtCatMaster = new DataTable();
-            dtCatMaster = objACF.GetCategoryForContent(Util.String2Int(pgid)).Tables[0];
+            DataTable dtCatMaster = objACF.GetCategoryForContent(Util.String2Int(pgid)).Tables[0];
             if (dtCatMaster.Rows.Count > 0)
             {
                 Ddlproduct.DataSource = dtCatMaster;
