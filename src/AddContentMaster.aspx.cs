@@ -252,11 +252,11 @@ public partial class Admin_AddContentMaster : System.Web.UI.Page, IRequiresSessi
             {
                 return "";
             }
-            return Ddlproduct.SelectedItem.Text.ToString();
+            return Ddlproduct.SelectedItem.Text;
         }
         set
         {
-            Ddlproduct.SelectedValue = value.ToString();
+            Ddlproduct.SelectedValue = value;
         }
     }
 }
