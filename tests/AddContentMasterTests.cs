@@ -44,8 +44,9 @@ public class AddContentMasterTests
     [Fact]
     public async Task PageListsItsCategoriesOrDisablesTheListAndSavesWithoutOne()
     {
-        Assert.Matches("<option value=\"0\">-Select-</option>\\s*<option value=\"1\">Chairs</option>\\s*<option value=\"2\">Tables", await ChoosePage("2"));
-        string about = await ChoosePage("3", await ChoosePage("2"));
+        string products = await ChoosePage("2");
+        Assert.Matches("<option value=\"0\">-Select-</option>\\s*<option value=\"1\">Chairs</option>\\s*<option value=\"2\">Tables", products);
+        string about = await ChoosePage("3", products);
         Assert.Matches("Ddlproduct\"[^>]*disabled[^>]*>\\s*</select>", about);
         Assert.Contains("<td>About us</td><td>&nbsp;</td>", await Post(NewEntry, about, Field + "ddlPage", "3", Field + "ckdesc", "Team", "ctl00$btnSave", "Save"));
     }
